@@ -7,9 +7,8 @@ public class WhatsAppPermissionDefinitionProvider : PermissionDefinitionProvider
 {
     public override void Define(IPermissionDefinitionContext context)
     {
-        // Only the group is defined; ReSend is not added as a permission here, so it cannot be
-        // granted until it is registered.
         var whatsAppGroup = context.AddGroup(WhatsAppPermissions.GroupName, L("Permission:WhatsApp"));
+        whatsAppGroup.AddPermission(WhatsAppPermissions.ReSend, L("Permission:ReSend"));
     }
 
     private static LocalizableString L(string name)

@@ -1,0 +1,3 @@
+namespace EvviRel.WhatsApp.Localization;
+
+public class WhatsAppResource;

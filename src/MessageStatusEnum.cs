@@ -1,0 +1,8 @@
+namespace EvviRel.WhatsApp;
+
+public enum MessageStatusEnum
+{
+    Pending,
+    Sent,
+    Failed
+}
