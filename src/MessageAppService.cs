@@ -28,17 +28,14 @@ public class MessageAppService(ConcurrentDictionary<Guid, Message> messages, Cha
     }
 
     [HttpGet("{input}")]
-    public Task<MessageDto> GetAsync(Guid input)
-    {
-        return messages.TryGetValue(input, out var message)
-            ? Task.FromResult(Map(message))
-            : throw new BadHttpRequestException("Message not found", StatusCodes.Status404NotFound);
-    }
+    public Task<MessageDto> GetAsync(Guid input) => messages.TryGetValue(input, out var message)
+        ? Task.FromResult(Map(message))
+        : throw new BadHttpRequestException("Message not found", StatusCodes.Status404NotFound);
 
     [HttpPost]
     public async Task<MessageDto> CreateAsync(CreateMessageDto input)
     {
-        var message = new Message { MessageContent = input.MessageContent, MessageStatus = MessageStatusEnum.Pending, PhoneNumber = input.PhoneNumber };
+        var message = new Message { MessageContent = input.MessageContent, PhoneNumber = input.PhoneNumber };
         messages[message.Id] = message;
         await queue.Writer.WriteAsync(new MessageSendingArgs { MessageId = message.Id, Number = message.PhoneNumber, MessageContent = message.MessageContent });
         return Map(message);

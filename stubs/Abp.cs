@@ -47,14 +47,11 @@ namespace Volo.Abp.Authorization.Permissions
 
     public class PermissionGroupDefinition
     {
-        public Dictionary<string, LocalizableString> Permissions { get; } = new();
+        public List<string> Permissions { get; } = [];
 
-        public void AddPermission(string name, LocalizableString displayName) => Permissions.Add(name, displayName);
+        public void AddPermission(string name, LocalizableString displayName) => Permissions.Add(name);
     }
 
-    /// <summary>
-    /// ABP's permission system calls Define; this plain stand-in records the groups and their permissions.
-    /// </summary>
     public class PermissionDefinitionContext : IPermissionDefinitionContext
     {
         public Dictionary<string, PermissionGroupDefinition> Groups { get; } = new();
@@ -65,11 +62,8 @@ namespace Volo.Abp.Authorization.Permissions
 
 namespace Volo.Abp.Localization
 {
-    public class LocalizableString(Type resourceType, string name)
+    public record LocalizableString(Type ResourceType, string Name)
     {
-        public Type ResourceType { get; } = resourceType;
-        public string Name { get; } = name;
-
         public static LocalizableString Create<TResource>(string name) => new(typeof(TResource), name);
     }
 }
