@@ -16,7 +16,7 @@ public class CheckIsWhatsAppNumberContract
     public class IsWhatsAppNumberRequest
     {
         /// <summary>
-        /// One request can check several numbers at once; the response describes a single number.
+        /// One request can check several numbers at once; the response holds one result per number.
         /// </summary>
         public string[] numbers { get; set; }
     }

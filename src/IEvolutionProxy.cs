@@ -9,7 +9,7 @@ public interface IEvolutionProxy
     /// The instance is substituted into the route; the request object becomes the JSON body.
     /// </summary>
     [Post("/chat/whatsappNumbers/{instance}")]
-    Task<ApiResponse<CheckIsWhatsAppNumberContract.IsWhatsAppNumberResponse>> CheckIsWhatsAppNumberAsync(string instance, CheckIsWhatsAppNumberContract.IsWhatsAppNumberRequest request);
+    Task<ApiResponse<List<CheckIsWhatsAppNumberContract.IsWhatsAppNumberResponse>>> CheckIsWhatsAppNumberAsync(string instance, CheckIsWhatsAppNumberContract.IsWhatsAppNumberRequest request);
     
     [Post("/message/sendText/{instance}")]
     Task<ApiResponse<SendWhatsAppTextMessageContract.SendWhatsAppTextMessageResponse>> SendWhatsAppTextMessageAsync(string instance, SendWhatsAppTextMessageContract.SendWhatsAppTextMessageRequest request);

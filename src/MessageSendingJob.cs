@@ -14,7 +14,7 @@ public class MessageSendingJob(Channel<MessageSendingArgs> queue, ConcurrentDict
             try
             {
                 var check = await evolution.CheckIsWhatsAppNumberAsync(instance, new() { numbers = [args.Number] });
-                sent = check.Content?.exists == true
+                sent = check.Content?.FirstOrDefault()?.exists == true
                     && (await evolution.SendWhatsAppTextMessageAsync(instance, new() { number = args.Number, text = args.MessageContent })).IsSuccessStatusCode;
             }
             catch (HttpRequestException)

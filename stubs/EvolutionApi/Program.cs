@@ -2,10 +2,7 @@
 // no WhatsApp server and serves only the two calls that IEvolutionProxy makes.
 var app = WebApplication.Create(args);
 app.MapPost("/chat/whatsappNumbers/{instance}", (string instance, NumbersRequest request) =>
-{
-    var number = request.numbers?.FirstOrDefault();
-    return new { exists = !string.IsNullOrEmpty(number) && number.All(char.IsAsciiDigit), number };
-});
+    request.numbers.Select(number => new { exists = !string.IsNullOrEmpty(number) && number.All(char.IsAsciiDigit), number }));
 app.MapPost("/message/sendText/{instance}", (string instance, TextRequest request) =>
 {
     Console.WriteLine($"{instance} -> {request.number}: {request.text}");
