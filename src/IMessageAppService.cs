@@ -9,7 +9,7 @@ public interface IMessageAppService : IApplicationService
 {
     Task<PagedResultDto<MessageDto>> GetListAsync(GetMessagesListDto input);
 
-    Task<MessageDto> GetAsync(Guid input);
+    Task<MessageDto> GetAsync(Guid id);
 
     Task<MessageDto> CreateAsync(CreateMessageDto input);
 

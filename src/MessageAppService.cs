@@ -27,8 +27,8 @@ public class MessageAppService(ConcurrentDictionary<Guid, Message> messages, Cha
         });
     }
 
-    [HttpGet("{input}")]
-    public Task<MessageDto> GetAsync(Guid input) => messages.TryGetValue(input, out var message)
+    [HttpGet("{id}")]
+    public Task<MessageDto> GetAsync(Guid id) => messages.TryGetValue(id, out var message)
         ? Task.FromResult(Map(message))
         : throw new BadHttpRequestException("Message not found", StatusCodes.Status404NotFound);
 
