@@ -12,13 +12,13 @@ public class MessageDto
     /// <summary>
     /// Stays null until the message is processed.
     /// </summary>
-    public DateTime? ProcessedAt { get; set; } = null;
+    public DateTime? ProcessedAt { get; set; }
 }
 
 public class CreateMessageDto
 {
-    public string? MessageContent { get; set; } = null;
-    public string? PhoneNumber { get; set; } = null;   
+    public string? MessageContent { get; set; }
+    public string? PhoneNumber { get; set; }
 }
 
 /// <summary>
